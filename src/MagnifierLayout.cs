@@ -40,11 +40,10 @@ namespace DemoAppsHub.MagnifierExample
             // 3 rows. Zero columns throws here, and no children give 0 rows.
             int rows = (children.Count + columns - 1) / columns;
 
-            SizeF childAvailableSize = availableSize;
             for (int i = 0; i < children.Count; i++)
             {
                 // Every child is offered the whole panel's available size, not one cell's.
-                children[i].Measure(childAvailableSize);
+                children[i].Measure(availableSize);
             }
             // The reported size comes from the cell size alone, not from the children's desired
             // sizes, so it stays 0 by 0 until DefaultCellSize is set.
